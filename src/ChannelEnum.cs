@@ -1,0 +1,13 @@
+/// <summary>
+/// 渠道
+/// </summary>
+public enum ChannelEnum
+{
+    Debug,
+    UnityAd,
+    Yomob,
+    NineGame,
+    TrackSdk,
+    Apple,
+    TrackUnitySdk
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// 支付类型
+/// </summary>
+public enum IAPType
+{
+    AppStore
+}
