@@ -7,7 +7,7 @@ Console.WriteLine("Hub started: channel " + hub.CurrentChannel + ", provider " +
 Console.WriteLine("> InitSdk, Login, InitiatePurchase, PlayAd(level_end)");
 hub.InitSdk();
 hub.Login();
-hub.InitiatePurchase("{\"productId\":\"coins_100\"}");
+hub.InitiatePurchase("{\"iAPType\":\"AppStore\",\"productId\":\"coins_100\"}");
 hub.PlayAd("level_end");
 
 Console.WriteLine("> native callback OnLogCallBack");
@@ -16,3 +16,6 @@ SDKCallBack.Instance.OnLogCallBack("login done");
 Console.WriteLine("> UnityAdManager: Init, ShowRewardVideo(" + AdUnit.DoubleReward + ")");
 UnityAdManager.Instance.Init();
 UnityAdManager.Instance.ShowRewardVideo(AdUnit.DoubleReward, () => Console.WriteLine("Reward paid: double coins"));
+
+Console.WriteLine("> Quit");
+hub.Quit();

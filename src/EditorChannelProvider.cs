@@ -40,7 +40,7 @@ public class EditorChannelProvider : ChannelProvider
     }
     public override void InitSdk(string jsonString)
     {
-
+        OnInitSdk(string.Empty);
     }
 
     public override void IsIdentityVerification(string jsonString)
@@ -83,8 +83,10 @@ public class EditorChannelProvider : ChannelProvider
 
     public override void Quit(string jsonString)
     {
-        // Passes an empty string, which the base OnQuit tries to parse as JSON.
-        OnQuit(string.Empty);
+        // Answers like a successful quit, so the base OnQuit quits the application.
+        JsonData jsonData = new JsonData();
+        jsonData["result"] = true;
+        OnQuit(jsonData.ToJson());
     }
 
     public override void RequestPermission(string jsonString)

@@ -39,6 +39,18 @@ public class HubSDKManager : Valvania.Utility.Singleton<HubSDKManager>
                            CurrentChannelProvider = new EditorChannelProvider();
                 break;
 
+            case ChannelEnum.TrackSdk:
+                CurrentChannelProvider = new TrackSdkChannelProvider();
+                break;
+
+            case ChannelEnum.Apple:
+                CurrentChannelProvider = new AppleChannelProvider();
+                break;
+
+            case ChannelEnum.TrackUnitySdk:
+                CurrentChannelProvider = new TrackUnitySdkChannelProvider();
+                break;
+
             case ChannelEnum.NineGame:
             default:
                 // Any channel value not listed above also gets the NineGame provider, which adds
@@ -185,12 +197,13 @@ public class HubSDKManager : Valvania.Utility.Singleton<HubSDKManager>
 
     public void InitAllAd()
     {
-        // The loop only casts each ad type and sends no request; ad setup happens in
-        // ChannelProvider.OnInitAdSdk.
         Array array = Enum.GetValues(typeof(EADType));
         foreach (var item in array)
         {
             EADType eadType = (EADType)item;
+            JsonData jsonData = new JsonData();
+            jsonData["adType"] = eadType.ToString();
+            CurrentChannelProvider.InitAd(jsonData.ToJson());
         }
     }
 
@@ -207,13 +220,22 @@ public class HubSDKManager : Valvania.Utility.Singleton<HubSDKManager>
 
     public void DestroyAd(EADType adType = EADType.RewardVideo, int destroyType = 0)
     {
+        JsonData jsonData = new JsonData();
+        jsonData["adType"] = adType.ToString();
+        jsonData["destroyType"] = destroyType;
+        CurrentChannelProvider.DestroyAd(jsonData.ToJson());
     }
 
     public void PlayAd(string adPosition, EADType adType = EADType.RewardVideo)
     {
+        JsonData jsonData = new JsonData();
+        jsonData["adType"] = adType.ToString();
+        jsonData["adPosition"] = adPosition;
+        CurrentChannelProvider.PlayAd(jsonData.ToJson());
     }
 
     public void InitSdk()
     {
+        CurrentChannelProvider.InitSdk("");
     }
 }

@@ -1,3 +1,4 @@
+using LitJson;
 using Valvania.Utility;
 using UnityEngine;
 
@@ -25,6 +26,8 @@ public class SDKCallBack : MonoSingleton<SDKCallBack>
     /// <param name="jsonString">回调结果</param>
     public void OnSDKCallBack(string jsonString)
     {
+        JsonData jsonData = JsonMapper.ToObject(jsonString);
+        HubSDKManager.Instance.OnSdkCallback((SdkMethodEnum)(int)jsonData["sdkMethodEnum"], jsonData["jsonString"].ToString());
     }
 
     /// <summary>
