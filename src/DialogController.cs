@@ -25,16 +25,10 @@ public class DialogController : MonoSingleton<DialogController>
         }
     }
 
-    /// <summary>
-    /// 当前显示的对话框
-    /// </summary>
-    private GameObject currentDialog;
-
     public void ShowDialog(DialogType dialogType, string message, DialogShow dialogShow)
     {
         GameObject dialog = new GameObject(dialogType + "Dialog");
         dialog.AddComponent<Text>();
         dialog.SetText(message);
-        currentDialog = dialog;
     }
 }
