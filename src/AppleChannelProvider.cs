@@ -45,9 +45,8 @@ public class AppleChannelProvider : ChannelProvider
     {
         base.InitIAP(jsonString);
         UnityCallBack((int)SdkMethodEnum.InitIAP, jsonString);
-        // Registers the App Store provider on every call. Dictionary.Add throws on a duplicate
-        // key, so a second InitIAP call fails after the native call has already gone out.
-        iAPProviderDic.Add(IAPType.AppStore, new AppStoreIAPProvider());
+        // Registers the App Store provider on every call; a later call replaces the earlier one.
+        iAPProviderDic[IAPType.AppStore] = new AppStoreIAPProvider();
 
     }
 

@@ -106,9 +106,8 @@ public class UnityAdManager : MonoSingleton<UnityAdManager>, IUnityAdsListener
 
     public void ShowInterstitialAd(string aduit)
     {
-        // Readiness is checked for any placement, not the requested one, so Show can still be
-        // called when this unit is not ready.
-        if (Advertisement.IsReady())
+        // Readiness is checked for the requested placement.
+        if (Advertisement.IsReady(aduit))
         {
             Advertisement.Show(aduit);
         }
