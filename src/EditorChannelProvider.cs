@@ -52,7 +52,7 @@ public class EditorChannelProvider : ChannelProvider
         // The incoming JSON must be valid here, because the stub copies it and sets "result" to
         // true to mimic a successful load.
         var jsonData = JsonMapper.ToObject(jsonString);
-        (jsonData)["result"] = true;
+        jsonData["result"] = true;
         OnLoadAd(jsonData.ToJson());
 
     }
@@ -120,11 +120,11 @@ public class EditorChannelProvider : ChannelProvider
     }
 
     public override void OnLoadAd(string jsonString)
-    {;
+    {
     }
 
     public override void OnPlayAd(string jsonString)
-    {;
+    {
     }
 
     public override void OnCommon(string jsonString)

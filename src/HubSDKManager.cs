@@ -197,10 +197,8 @@ public class HubSDKManager : Valvania.Utility.Singleton<HubSDKManager>
 
     public void InitAllAd()
     {
-        Array array = Enum.GetValues(typeof(EADType));
-        foreach (var item in array)
+        foreach (EADType eadType in Enum.GetValues(typeof(EADType)))
         {
-            EADType eadType = (EADType)item;
             JsonData jsonData = new JsonData();
             jsonData["adType"] = eadType.ToString();
             CurrentChannelProvider.InitAd(jsonData.ToJson());

@@ -71,7 +71,7 @@ public class UnityAdManager : MonoSingleton<UnityAdManager>, IUnityAdsListener
             // a callback.
             if (adDict.ContainsKey(placementId))
             {
-                (adDict[placementId])();
+                adDict[placementId]();
                 adDict.Remove(placementId);
             }
             else
