@@ -104,12 +104,12 @@ public class UnityAdManager : MonoSingleton<UnityAdManager>, IUnityAdsListener
 
     }
 
-    public void ShowInterstitialAd(string aduit)
+    public void ShowInterstitialAd(string adUnit)
     {
         // Readiness is checked for the requested placement.
-        if (Advertisement.IsReady(aduit))
+        if (Advertisement.IsReady(adUnit))
         {
-            Advertisement.Show(aduit);
+            Advertisement.Show(adUnit);
         }
         else
         {
